@@ -1,0 +1,10 @@
+using DeviceActiveX.DiagnosticForm;
+
+namespace AlmeTra.DeviceInterface.Interface
+{
+    /// <summary>
+    /// 更新界面
+    /// </summary>
+    /// <param name="diagData">界面数据</param>
+    public delegate void UpdateDevDiagnoseUi(DevModuleDiagnoseData diagData);
+}
