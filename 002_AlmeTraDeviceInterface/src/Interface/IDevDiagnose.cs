@@ -1,4 +1,5 @@
 using AlmeTra.DeviceInterface.Public;
+using DevDiagnoseStates = AlmeTra.DeviceInterface.Public.DeviceDiagnoseState;
 
 namespace AlmeTra.DeviceInterface.Interface
 {

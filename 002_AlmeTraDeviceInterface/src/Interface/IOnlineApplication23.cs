@@ -7,6 +7,7 @@ using _3S.CoDeSys.Core.Objects;
 using _3S.CoDeSys.Core.Online;
 using _3S.CoDeSys.Core.UI;
 using _3S.CoDeSys.OnlineManager;
+using PELTELOR.CoDeSys.OnlineManager;
 using System;
 using System.Collections.Generic;
 

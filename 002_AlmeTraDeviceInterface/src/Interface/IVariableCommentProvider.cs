@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using _3S.CoDeSys.Core.LanguageModel;
 using _3S.CoDeSys.AutoDeclare;
+using PELTELOR.CoDeSys.AutoDeclare;
 
 namespace AlmeTra.DeviceInterface.Interface
 {

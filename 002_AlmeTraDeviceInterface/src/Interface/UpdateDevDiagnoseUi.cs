@@ -1,6 +1,8 @@
 using DeviceActiveX.DiagnosticForm;
 
-namespace AlmeTra.DeviceInterface.Interface
+using AlmeTra.DeviceInterface.Interface;
+
+namespace DeviceActiveX.DiagnosticForm
 {
     /// <summary>
     /// 更新界面
