@@ -16,6 +16,9 @@ namespace AlmeTra.Device
     [XmlRoot("DiagInformation", IsNullable = false)]
     public class DiagnosisDefines
     {
+        [XmlElement("EthercatInfo")]
+        public EthercatInfo[] EthercatInfos { get; set; }
+
         public static DiagnosisDefines Parse()
         {
             FileStream fs = null;

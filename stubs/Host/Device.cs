@@ -170,6 +170,7 @@ namespace _3S.CoDeSys.DeviceObject
     }
 
     /// <summary>The installed device descriptions, looked up by type and id.</summary>
+    [_3S.CoDeSys.Core.Components.TypeGuid("{35136486-3649-4987-ba42-7ed0d5706e88}")]
     public sealed class DeviceRepository : IDeviceRepository
     {
         public List<IDeviceDescription> Devices { get; } = new List<IDeviceDescription>();
@@ -275,6 +276,7 @@ namespace _3S.CoDeSys.DeviceObject
         public bool Contains(long id) => _parameters.ContainsKey(id);
         public IParameter GetParameter(long id) => _parameters.TryGetValue(id, out IParameter p) ? p : null;
         public void RemoveParameter(long id) => _parameters.Remove(id);
+        public IEnumerable<IParameter> Parameters => _parameters.Values;
 
         public IParameter AddParameter(long id, string name, AccessRight onlineAccess, AccessRight offlineAccess, ChannelType channelType, string type) =>
             _parameters[id] = new Parameter(id, name, onlineAccess, offlineAccess, channelType, type);

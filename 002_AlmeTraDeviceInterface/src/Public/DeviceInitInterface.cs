@@ -62,14 +62,15 @@ namespace AlmeTra.DeviceInterface.Public
             get
             {
                 // The table is filled only while it is empty, so the enum scan runs once.
-                // Dictionary.Add throws if two members, even in different enums, share an ID.
+                // PLCs that share an ID (MC508 and MX308-CE, MC516 and MX316-CE) map to the first
+                // member declared.
                 if (IDtoNameTemp.Count <= 0)
                 {
                     // Every member of all five enums is added, including members without
                     // DeviceInfo; their member name becomes the key.
                     foreach (Enum item in Enum.GetValues(typeof(SelbeNorPlcDevice)))
                     {
-                        IDtoNameTemp.Add(GetDeviceID(item), item);
+                        if (!IDtoNameTemp.ContainsKey(GetDeviceID(item))) IDtoNameTemp.Add(GetDeviceID(item), item);
                     }
                     foreach (Enum item in Enum.GetValues(typeof(RXECDevice)))
                     {
