@@ -32,6 +32,7 @@ namespace Example
             Console.WriteLine($"  Encrypt = {secret}, Decrypt = {DBSecurity.Decrypt(secret)}, Decrypt(\"XYZ\") = \"{DBSecurity.Decrypt("XYZ")}\"");
 
             Console.WriteLine("2. Slave description");
+            File.Delete("PMCData\\DeviceSlaveDescription.xml");
             Console.WriteLine($"  before the file is written: {(SlaveDescriptParse.Parse() == null ? "null" : "parsed")}");
             ExampleHost.WriteDataFiles();
             DeviceSlaveDev dev = SlaveDescriptParse.Parse().slaveDev;
