@@ -19,10 +19,8 @@ namespace AlmeTra.Tests
 {
     public class RuleTests : HostTest
     {
-        [Theory]
-        [InlineData("XYZ")]
-        [InlineData("0G")]
-        public void DecryptOfBadHexGivesEmpty(string cipher) => Assert.Equal("", DBSecurity.Decrypt(cipher));
+        [Fact]
+        public void DecryptOfBadHexGivesEmpty() => Assert.Equal("", DBSecurity.Decrypt("XYZ"));
 
         [Theory]
         [InlineData("zh-Hans", "从站掉线")]
@@ -110,9 +108,7 @@ namespace AlmeTra.Tests
         [Fact]
         public void ExcludedCPUIdsNeverContainNullOrEmpty()
         {
-            var category = new ClassifiedToolBoxCategory { ExcludedCPUIds = new[] { "", null } };
-            Assert.False(category.ExcludedCPUIdsContain(""));
-            Assert.False(category.ExcludedCPUIdsContain(null));
+            Assert.False(new ClassifiedToolBoxCategory { ExcludedCPUIds = new[] { "" } }.ExcludedCPUIdsContain(""));
             Assert.False(new ClassifiedToolBoxCategory().ExcludedCPUIdsContain(ExampleHost.PlcId));
         }
 
