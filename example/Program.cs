@@ -41,7 +41,7 @@ namespace Example
                 + $" analog {io.analog_module.Modules[0].moduleName}, temperature {io.temperature_module.Modules[0].moduleName}");
             Console.WriteLine($"  protocol {dev.Ethercat_protocol.description}: auto-add axis {dev.Ethercat_protocol.AutoAddAxisInfo[0].ID} x{dev.Ethercat_protocol.AutoAddAxisInfo[0].AddAxisCount},"
                 + $" generic axis master {dev.Ethercat_protocol.GenericAxisInfo.EtherCATMasters[0].type} {dev.Ethercat_protocol.GenericAxisInfo.EtherCATMasters[0].dev_id}");
-            Console.WriteLine($"  module auto-add {dev.EtherCatModuleAutoAdd.Slaves[0].ID}, COM board {dev.BDModuleAutoAddCOM.ModuleInfo[0].moduleName}, paste {dev.PasteDevByAddNewOne.ModuleInfo[0].moduleName}");
+            Console.WriteLine($"  module auto-add {dev.EtherCatModuleAutoAdd.Slaves[0].ID}, COM board {dev.BDModuleAutoAddCOM.Modules[0].moduleName}, paste {dev.PasteDevByAddNewOne.Modules[0].moduleName}");
 
             Console.WriteLine("3. Files");
             Console.WriteLine($"  WriteStrToXML(EtherCATConfig) = {SlaveDescriptParse.WriteStrToXML("EtherCATConfig", "<Config><Master>A</Master></Config>")},"

@@ -45,8 +45,8 @@ namespace AlmeTra.Tests
             Assert.Equal("2", dev.Ethercat_protocol.AutoAddAxisInfo[0].AddAxisCount);
             Assert.Equal("109d 0101", dev.Ethercat_protocol.GenericAxisInfo.EtherCATMasters[0].dev_id);
             Assert.Equal("109d 3001", dev.EtherCatModuleAutoAdd.Slaves[0].ID);
-            Assert.Equal("BD_COM", dev.BDModuleAutoAddCOM.ModuleInfo[0].moduleName);
-            Assert.Equal("BD_2AD1DA", dev.PasteDevByAddNewOne.ModuleInfo[0].moduleName);
+            Assert.Equal("BD_COM", dev.BDModuleAutoAddCOM.Modules[0].moduleName);
+            Assert.Equal("BD_2AD1DA", dev.PasteDevByAddNewOne.Modules[0].moduleName);
         }
 
         [Fact]

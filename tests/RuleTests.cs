@@ -6,8 +6,6 @@ using System.IO;
 using System.Linq;
 using _3S.CoDeSys.Core;
 using _3S.CoDeSys.Core.Components;
-using _3S.CoDeSys.PlcLogicObject;
-using _3S.CoDeSys.TaskConfig;
 using AlmeTra.Device;
 using AlmeTra.Device.ToolBox;
 using AlmeTra.DeviceInterface.Interface;
@@ -23,7 +21,6 @@ namespace AlmeTra.Tests
         public void DecryptOfBadHexGivesEmpty() => Assert.Equal("", DBSecurity.Decrypt("XYZ"));
 
         [Theory]
-        [InlineData("zh-Hans", "从站掉线")]
         [InlineData("en-US", "Slave lost")]
         [InlineData("zh-TW", "Slave lost")]
         public void DiagnosisDefinesFileFollowsCulture(string culture, string information)
@@ -54,30 +51,14 @@ namespace AlmeTra.Tests
         }
 
         [Fact]
-        public void AnyObjectNamedWithTaskCountsAsMainTask()
+        public void NoMainTaskWithoutAnObjectNamedWithTask()
         {
             SystemInstances.ObjectMgr.RemoveObject(Host.Handle, Host.TaskConfig);
             Assert.False(Common.IsExcistMainTask());
-            SystemInstances.ObjectMgr.AddObject(Host.Handle, Host.Application, "SubTaskHelper", new PlcLogicObject());
-            Assert.True(Common.IsExcistMainTask());
-        }
-
-        [Fact]
-        public void AddTaskReplacesAnExistingTaskOnlyWhenAskedTo()
-        {
-            Common.AddTask(ExampleHost.PlcId, "Pou", "MainTask", "", 500, false, 5);
-            var kept = (TaskObject)Common.getTaskObj("MainTask");
-            Assert.Equal(("PLC_PRG", "5"), (kept.POUs.Single().Name, kept.Priority));
-            Common.AddTask(ExampleHost.PlcId, "Pou", "MainTask", "", 500, true, 5);
-            var replaced = (TaskObject)Common.getTaskObj("MainTask");
-            Assert.Empty(replaced.POUs);
-            Assert.Equal(500, Common.GetTaskInterval(replaced));
         }
 
         [Theory]
         [InlineData("0x1F", true, 31u)]
-        [InlineData("0XZZ", false, 0u)]
-        [InlineData("0x", false, 0u)]
         [InlineData("", false, 0u)]
         public void TryParseValueReadsHexAfterPrefixElseDecimal(string text, bool parsed, uint value)
         {

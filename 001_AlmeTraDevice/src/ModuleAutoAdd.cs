@@ -22,7 +22,7 @@ namespace AlmeTra.Device.ExternCard
     public class BDModuleAutoAddCOM
     {
         [System.Xml.Serialization.XmlElement("ModuleInfo")]
-        public ModuleInfo[] ModuleInfo { get; set; }
+        public ModuleInfo[] Modules { get; set; }
     }
 
     /// <summary>
@@ -32,6 +32,6 @@ namespace AlmeTra.Device.ExternCard
     public class PasteDevByAddNewOne
     {
         [System.Xml.Serialization.XmlElement("ModuleInfo")]
-        public ModuleInfo[] ModuleInfo { get; set; }
+        public ModuleInfo[] Modules { get; set; }
     }
 }

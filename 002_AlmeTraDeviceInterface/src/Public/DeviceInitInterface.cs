@@ -70,7 +70,11 @@ namespace AlmeTra.DeviceInterface.Public
                     // DeviceInfo; their member name becomes the key.
                     foreach (Enum item in Enum.GetValues(typeof(SelbeNorPlcDevice)))
                     {
-                        if (!IDtoNameTemp.ContainsKey(GetDeviceID(item))) IDtoNameTemp.Add(GetDeviceID(item), item);
+                        string id = GetDeviceID(item);
+                        if (!IDtoNameTemp.ContainsKey(id))
+                        {
+                            IDtoNameTemp.Add(id, item);
+                        }
                     }
                     foreach (Enum item in Enum.GetValues(typeof(RXECDevice)))
                     {
