@@ -171,6 +171,9 @@ namespace AlmeTra.Tests
             Assert.Equal(Host.Master, Common.GetDeviceMasterGuidByName(Common.EtherCAT_Name_A, DiagnosisDeviceType.Ethercat));
             Assert.Equal(Host.Plc, Common.GetOnlineDevice(Host.SlaveDevice).DeviceObjectGuid);
             Assert.IsType<MainController>(Common.GetMainController());
+            var identification = new DeviceIdentification(64, "109D 1001");
+            Guid masterB = SystemInstances.ObjectMgr.AddObject(Host.Handle, Host.Plc, Common.EtherCAT_Name_B, new EtherCATMasterDevice(new DeviceDescription("EtherCAT Master", identification)), new DeviceProperty(identification));
+            Assert.Equal(masterB, Common.GetDeviceMasterGuidByName(Common.EtherCAT_Name_B, DiagnosisDeviceType.Ethercat));
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace AlmeTra.Device
 
         public static string FileStreamRead(string path)
         {
-            using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Read))
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 byte[] buf = new byte[5242880];
 

@@ -36,8 +36,8 @@ namespace AlmeTra.DeviceInterface.Public
         #region Header File Constant Define
 
         /// <summary>
-        /// Device-tree name of the first EtherCAT master. GetDeviceMasterGuidByName treats this
-        /// exact string as a wildcard for any EtherCAT master.
+        /// Device-tree name of the first EtherCAT master. When no EtherCAT master has this name,
+        /// GetDeviceMasterGuidByName treats this exact string as a wildcard for the first EtherCAT master.
         /// </summary>
         public static readonly string EtherCAT_Name_A = "EtherCAT_Master_Evmenex_A";
         /// <summary>
@@ -345,10 +345,9 @@ namespace AlmeTra.DeviceInterface.Public
                     {
                         if (System.Double.TryParse(tmp.Substring(0, idx), out conversion_result))
                         {
-                            // Fractions are truncated before scaling. "t#0.5ms" gives 0, and
-                            // "t#2.5ms" gives 2000.
-                            int ms = (int)conversion_result;
-                            return ms * 1000;
+                            // Fractions are scaled, then rounded. "t#0.5ms" gives 500, and
+                            // "t#2.5ms" gives 2500.
+                            return (int)Math.Round(conversion_result * 1000);
                         }
                     }
                     else
@@ -358,9 +357,8 @@ namespace AlmeTra.DeviceInterface.Public
                         {
                             if (System.Double.TryParse(tmp.Substring(0, idx), out conversion_result))
                             {
-                                // Seconds are truncated too. "t#1.5s" gives 1000000, not 1500000.
-                                int s = (int)conversion_result;
-                                return s * 1000 * 1000;
+                                // Seconds are scaled the same way. "t#1.5s" gives 1500000.
+                                return (int)Math.Round(conversion_result * 1000 * 1000);
                             }
                         }
                         else
@@ -370,10 +368,9 @@ namespace AlmeTra.DeviceInterface.Public
                             {
                                 if (System.Double.TryParse(tmp.Substring(0, idx), out conversion_result))
                                 {
-                                    int m = (int)conversion_result;
-                                    // "t#2m" gives 120000000. The int multiplication is unchecked,
-                                    // so very long intervals wrap around.
-                                    return m * 60 * 1000 * 1000;
+                                    // "t#2m" gives 120000000. The conversion to int is unchecked,
+                                    // so intervals past its range give a wrong value.
+                                    return (int)Math.Round(conversion_result * 60 * 1000 * 1000);
                                 }
                             }
                         }
@@ -389,7 +386,7 @@ namespace AlmeTra.DeviceInterface.Public
                         string unit = taskObj.IntervalUnit.ToLower();
                         if (unit == "ms")
                         {
-                            return value * 1000;
+                            return (int)Math.Round(conversion_result * 1000);
                         }
                         else if (unit == "µs")
                         {
@@ -834,10 +831,12 @@ namespace AlmeTra.DeviceInterface.Public
 
         /// <summary>
         /// Returns the first master in project order that matches the bus kind and the name. An
-        /// empty name matches any master of that kind.
+        /// empty name matches any master of that kind; an EtherCAT master name of A or B that no
+        /// master has matches the first EtherCAT master.
         /// </summary>
         public static Guid GetDeviceMasterGuidByName(string _name, DiagnosisDeviceType diagnosisDeviceType)
         {
+            Guid fallback = Guid.Empty;
             IProject _3SProject = SystemInstances.Engine.Projects.PrimaryProject;
             if (_3SProject != null)
             {
@@ -859,15 +858,13 @@ namespace AlmeTra.DeviceInterface.Public
                                     Guid n = ms.ObjectGuid;
                                     return n;
                                 }
-                                if (_name.Equals("EtherCAT_Master_Evmenex_A"))
+                                if ("EtherCAT_Master_Evmenex_A".Equals(_name) && fallback == Guid.Empty)
                                 {
-                                    Guid n = ms.ObjectGuid;
-                                    return n;
+                                    fallback = ms.ObjectGuid;
                                 }
-                                if (_name.Equals("EtherCAT_Master_Evmenex_B"))
+                                if ("EtherCAT_Master_Evmenex_B".Equals(_name) && fallback == Guid.Empty)
                                 {
-                                    Guid n = ms.ObjectGuid;
-                                    return n;
+                                    fallback = ms.ObjectGuid;
                                 }
                                 if (string.IsNullOrEmpty(_name))
                                 {
@@ -915,7 +912,7 @@ namespace AlmeTra.DeviceInterface.Public
                     { }
                 }
             }
-            return Guid.Empty;
+            return fallback;
         }
 
         /// <summary>
