@@ -23,19 +23,19 @@ namespace AlmeTra.Device
         {
             FileStream fs = null;
             XmlReader xReader = null;
-            DiagnosisDefines opterr;
+            DiagnosisDefines result;
             try
             {
                 string sFilePath = GetDiagInformationFileName();
                 fs = new FileStream(sFilePath, FileMode.Open, FileAccess.Read);
                 xReader = XmlReader.Create(fs);
                 XmlSerializer xSer = new XmlSerializer(typeof(DiagnosisDefines));
-                opterr = xSer.Deserialize(xReader) as DiagnosisDefines;
+                result = xSer.Deserialize(xReader) as DiagnosisDefines;
             }
             catch (Exception ex)
             {
                 SystemInstances.Engine.MessageService.Error(ex.Message);
-                opterr = null;
+                result = null;
             }
             finally
             {
@@ -45,7 +45,7 @@ namespace AlmeTra.Device
                 if (xReader != null)
                     xReader.Close();
             }
-            return opterr;
+            return result;
         }
 
         private static string GetDiagInformationFileName()

@@ -32,9 +32,7 @@ namespace AlmeTra.Device
 
                 int size = fs.Read(buf, 0, buf.Length);
 
-                string str = Encoding.UTF8.GetString(buf, 0, size);
-
-                return str;
+                return Encoding.UTF8.GetString(buf, 0, size);
             }
         }
 
@@ -59,7 +57,7 @@ namespace AlmeTra.Device
                 doc.Save(sFilePath);
                 return 0;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return -1;
             }
@@ -73,23 +71,20 @@ namespace AlmeTra.Device
         {
             XmlReader reader = null;
             Stream fs = null;
-            SlaveDescriptParse str;
+            SlaveDescriptParse result;
             string XmlFilePath = string.Empty;
-            string XmlContent = string.Empty;
-            string test = string.Empty;
-            string test1 = string.Empty;
             try
             {
                 XmlFilePath = GetConfigDevTreeFileName();//获取的文件路径为配置库绝对路径
                 fs = new FileStream(XmlFilePath, FileMode.Open, FileAccess.Read);
                 reader = XmlReader.Create(fs);
                 XmlSerializer xSer = new XmlSerializer(typeof(SlaveDescriptParse));
-                str = xSer.Deserialize(reader) as SlaveDescriptParse;
+                result = xSer.Deserialize(reader) as SlaveDescriptParse;
             }
             catch (Exception ex)
             {
                 SystemInstances.Engine.MessageService.Error(ex.Message);
-                str = null;
+                result = null;
             }
             finally
             {
@@ -98,7 +93,7 @@ namespace AlmeTra.Device
                 if (reader != null)
                     reader.Close();
             }
-            return str;
+            return result;
         }
         private static string GetConfigDevTreeFileName()
         {
