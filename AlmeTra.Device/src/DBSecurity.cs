@@ -20,42 +20,35 @@ namespace AlmeTra.Device
             try
             {
                 DESCryptoServiceProvider objDESCrypto = new DESCryptoServiceProvider();
-                byte[] byKey = System.Text.Encoding.Default.GetBytes(pToEncrypt);
+                byte[] byData = System.Text.Encoding.Default.GetBytes(pToEncrypt);
 
                 byte[] byTempKey = new byte[8];
-                string[] aTempKey = new string[8];
-
-                aTempKey = sKey.Split(new Char[] { ',' });
+                string[] aTempKey = sKey.Split(new Char[] { ',' });
                 for (int i = 0; i <= 7; i++)
                 {
-                    byTempKey[i] = Convert.ToByte(aTempKey[i].ToString());
+                    byTempKey[i] = Convert.ToByte(aTempKey[i]);
                 }
                 objDESCrypto.Key = byTempKey;
 
 
                 byte[] byTempIV = new byte[8];
-                string[] aTempIV = new string[8];
-
-                aTempIV = sIV.Split(new Char[] { ',' });
+                string[] aTempIV = sIV.Split(new Char[] { ',' });
                 for (int i = 0; i <= 7; i++)
                 {
-                    byTempIV[i] = Convert.ToByte(aTempIV[i].ToString());
+                    byTempIV[i] = Convert.ToByte(aTempIV[i]);
                 }
                 objDESCrypto.IV = byTempIV;
 
 
                 System.IO.MemoryStream objMemoryStream = new System.IO.MemoryStream();
                 CryptoStream objCryptoStream = new CryptoStream(objMemoryStream, objDESCrypto.CreateEncryptor(), CryptoStreamMode.Write);
-                objCryptoStream.Write(byKey, 0, byKey.Length);
+                objCryptoStream.Write(byData, 0, byData.Length);
                 objCryptoStream.FlushFinalBlock();
 
 
                 StringBuilder s = new StringBuilder();
                 foreach (byte b in objMemoryStream.ToArray())
                     s.AppendFormat("{0:X2}", b);
-
-
-                s.ToString();
 
 
                 return s.ToString();
@@ -74,42 +67,35 @@ namespace AlmeTra.Device
             try
             {
                 DESCryptoServiceProvider objDESCrypto = new DESCryptoServiceProvider();
-                byte[] byKey = new byte[pToDecrypt.Length / 2];
+                byte[] byData = new byte[pToDecrypt.Length / 2];
                 for (int x = 0; x < pToDecrypt.Length / 2; x++)
                 {
-                    int i = (Convert.ToInt32(pToDecrypt.Substring(x * 2, 2), 16));
-                    byKey[x] = (byte)i;
+                    byData[x] = (byte)Convert.ToInt32(pToDecrypt.Substring(x * 2, 2), 16);
                 }
 
 
                 byte[] byTempKey = new byte[8];
-                string[] aTempKey = new string[8];
-
-
-                aTempKey = sKey.Split(new Char[] { ',' });
+                string[] aTempKey = sKey.Split(new Char[] { ',' });
                 for (int i = 0; i <= 7; i++)
-                    byTempKey[i] = Convert.ToByte(aTempKey[i].ToString());
+                    byTempKey[i] = Convert.ToByte(aTempKey[i]);
                 objDESCrypto.Key = byTempKey;
 
 
                 byte[] byTempIV = new byte[8];
-                string[] aTempIV = new string[8];
-                aTempIV = sIV.Split(new Char[] { ',' });
+                string[] aTempIV = sIV.Split(new Char[] { ',' });
                 for (int i = 0; i <= 7; i++)
-                    byTempIV[i] = Convert.ToByte(aTempIV[i].ToString());
+                    byTempIV[i] = Convert.ToByte(aTempIV[i]);
                 objDESCrypto.IV = byTempIV;
 
                 MemoryStream objMemoryStream = new MemoryStream();
                 CryptoStream objCryptoStream = new CryptoStream(objMemoryStream, objDESCrypto.CreateDecryptor(), CryptoStreamMode.Write);
-                objCryptoStream.Write(byKey, 0, byKey.Length);
+                objCryptoStream.Write(byData, 0, byData.Length);
                 objCryptoStream.FlushFinalBlock();
 
-                StringBuilder s = new StringBuilder();
                 return (System.Text.Encoding.Default.GetString(objMemoryStream.ToArray()));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string m = ex.Message.ToString();
                 return "";
             }
         }
