@@ -19,8 +19,7 @@ namespace AlmeTra.Device
                 //如果没有找到，则返回null
                 if (index < Slaves.Length)
                 {
-                    SlaveInfo axisNode = Slaves[index];
-                    return axisNode;
+                    return Slaves[index];
                 }
                 else
                     return null;
