@@ -646,19 +646,19 @@ namespace AlmeTra.DeviceInterface.Public
         /// Tries the base name first, then "&lt;base&gt;_1", "&lt;base&gt;_2" and so on until the
         /// object manager reports no conflict.
         /// </summary>
-        public static string GetUniqueObjectName(int nProjHanlde, Guid parentGuid, Guid objNamespace, string sBaseName)
+        public static string GetUniqueObjectName(int nProjHandle, Guid parentGuid, Guid objNamespace, string sBaseName)
         {
             try
             {
                 Guid conflictObjGuid = Guid.Empty;
-                string uniqName = SystemInstances.ObjectMgr.GetUniqueName(nProjHanlde, parentGuid, objNamespace, sBaseName, out conflictObjGuid);
+                string uniqName = SystemInstances.ObjectMgr.GetUniqueName(nProjHandle, parentGuid, objNamespace, sBaseName, out conflictObjGuid);
                 int counter = 0;
                 while (conflictObjGuid != Guid.Empty)
                 {
                     counter++;
                     // Each try appends the counter to the original base name, not to the previous
                     // candidate. This avoids names like "x_1_2".
-                    uniqName = SystemInstances.ObjectMgr.GetUniqueName(nProjHanlde, parentGuid, objNamespace, sBaseName + "_" + counter.ToString(), out conflictObjGuid);
+                    uniqName = SystemInstances.ObjectMgr.GetUniqueName(nProjHandle, parentGuid, objNamespace, sBaseName + "_" + counter.ToString(), out conflictObjGuid);
                 }
                 return uniqName;
             }
@@ -965,7 +965,7 @@ namespace AlmeTra.DeviceInterface.Public
         /// All errors, including a task configuration that does not support external events, are
         /// swallowed silently.
         /// </summary>
-        public static void AddExternEventTask(string envent_name)
+        public static void AddExternEventTask(string event_name)
         {
             try
             {
@@ -979,7 +979,7 @@ namespace AlmeTra.DeviceInterface.Public
                         ITaskConfigObject5 TaskCfg = taskCfgMetaObj.Object as ITaskConfigObject5;
                         if (TaskCfg != null)
                         {
-                            TaskCfg.AddExternalEvent(envent_name);
+                            TaskCfg.AddExternalEvent(event_name);
                         }
                     }
                 }                
@@ -1073,7 +1073,7 @@ namespace AlmeTra.DeviceInterface.Public
         /// "&lt;TaskName&gt;.EtherCAT_Task". Priority and the µs unit are then set on the created
         /// task.
         /// </summary>
-        public static void AddTask(string Miandevid, string stPouName, string TaskName, string TaskKey, int defaultinterval, bool bcreatalways, int nPriority)
+        public static void AddTask(string Maindevid, string stPouName, string TaskName, string TaskKey, int defaultinterval, bool bcreatalways, int nPriority)
         {
             try
             {
@@ -1083,9 +1083,9 @@ namespace AlmeTra.DeviceInterface.Public
                 Guid taskCfgGuid = GetTaskConfig();
                 if (guidLoaderUtility != Guid.Empty && taskCfgGuid != Guid.Empty)
                 {
-                    IMetaObject deviceMetaObj = SystemInstances.ObjectMgr.GetObjectToRead(nProjHandle, taskCfgGuid);
+                    IMetaObject taskCfgMetaObj = SystemInstances.ObjectMgr.GetObjectToRead(nProjHandle, taskCfgGuid);
                     ITaskConfigUtilities3 taskConfig = ComponentManager.Singleton.CreateInstance<ITaskConfigUtilities3>(guidLoaderUtility);
-                    if (taskConfig != null && deviceMetaObj != null)
+                    if (taskConfig != null && taskCfgMetaObj != null)
                     {
                         taskConfig.Initialize2(nProjHandle, activeApplication);
                         string eventKey = string.Format("{0}.{1}", TaskName, "EtherCAT_Task");
@@ -1840,9 +1840,9 @@ namespace AlmeTra.DeviceInterface.Public
         public static int GetGDICount()
         {
             int GDINum = -1;
-            using (Process proccess = Process.GetCurrentProcess())
+            using (Process process = Process.GetCurrentProcess())
             {
-                GDINum = CSharp_User32Api.GetGuiResources(proccess.Handle, 0);
+                GDINum = CSharp_User32Api.GetGuiResources(process.Handle, 0);
             }
             return GDINum;
         }
@@ -1852,12 +1852,12 @@ namespace AlmeTra.DeviceInterface.Public
         /// </summary>
         public static int GetUserCount()
         {
-            int GDINum = -1;
-            using (Process proccess = Process.GetCurrentProcess())
+            int UserNum = -1;
+            using (Process process = Process.GetCurrentProcess())
             {
-                GDINum = CSharp_User32Api.GetGuiResources(proccess.Handle, 1);
+                UserNum = CSharp_User32Api.GetGuiResources(process.Handle, 1);
             }
-            return GDINum;
+            return UserNum;
         }
 
         public static string GetDeviceID(Enum enumValue)
