@@ -466,8 +466,7 @@ namespace AlmeTra.DeviceInterface.Public
                 {
                     metaObjStub = SystemInstances.ObjectMgr.GetMetaObjectStub(projHandle, projGuid);
                     while (metaObjStub.ParentObjectGuid != Guid.Empty) metaObjStub = SystemInstances.ObjectMgr.GetMetaObjectStub(projHandle, metaObjStub.ParentObjectGuid);
-                    IDeviceIdentification iDeviceIdentification = GetDeviceIdentification(metaObjStub);
-                    return iDeviceIdentification;
+                    return GetDeviceIdentification(metaObjStub);
                 }
             }
             return null;
@@ -695,7 +694,6 @@ namespace AlmeTra.DeviceInterface.Public
 
                         if (ms.Name.Contains("Task"))
                         {
-                            Guid n = ms.ObjectGuid;
                             return true;
                         }
                     }
@@ -800,11 +798,11 @@ namespace AlmeTra.DeviceInterface.Public
                 {
                     IDeviceObject ioLogicdevice = SystemInstances.ObjectMgr.GetObjectToRead(nProjectHandle, mos.ObjectGuid).Object as IDeviceObject;
                     if (bContainDisableObj)
-                        SlaveList.Add(ioLogicdevice as IDeviceObject);
+                        SlaveList.Add(ioLogicdevice);
                     else
                     {
                         if (!ioLogicdevice.Disable)
-                            SlaveList.Add(ioLogicdevice as IDeviceObject);
+                            SlaveList.Add(ioLogicdevice);
                     }
                 }
             }
@@ -855,8 +853,7 @@ namespace AlmeTra.DeviceInterface.Public
                             {
                                 if (ms.Name.Equals(_name))
                                 {
-                                    Guid n = ms.ObjectGuid;
-                                    return n;
+                                    return ms.ObjectGuid;
                                 }
                                 if ("EtherCAT_Master_Evmenex_A".Equals(_name) && fallback == Guid.Empty)
                                 {
@@ -868,8 +865,7 @@ namespace AlmeTra.DeviceInterface.Public
                                 }
                                 if (string.IsNullOrEmpty(_name))
                                 {
-                                    Guid n = ms.ObjectGuid;
-                                    return n;
+                                    return ms.ObjectGuid;
                                 }
                             }
                         }
@@ -881,13 +877,11 @@ namespace AlmeTra.DeviceInterface.Public
                             {
                                 if (ms.Name.Equals(_name))
                                 {
-                                    Guid n = ms.ObjectGuid;
-                                    return n;
+                                    return ms.ObjectGuid;
                                 }
                                 if (string.IsNullOrEmpty(_name))
                                 {
-                                    Guid n = ms.ObjectGuid;
-                                    return n;
+                                    return ms.ObjectGuid;
                                 }
                             }
                         }
@@ -897,13 +891,11 @@ namespace AlmeTra.DeviceInterface.Public
                             {
                                 if (ms.Name.Equals(_name))
                                 {
-                                    Guid n = ms.ObjectGuid;
-                                    return n;
+                                    return ms.ObjectGuid;
                                 }
                                 if (string.IsNullOrEmpty(_name))
                                 {
-                                    Guid n = ms.ObjectGuid;
-                                    return n;
+                                    return ms.ObjectGuid;
                                 }
                             }
                         }
@@ -1079,12 +1071,11 @@ namespace AlmeTra.DeviceInterface.Public
             {
                 Int32 nProjHandle = SystemInstances.Engine.Projects.PrimaryProject.Handle;
                 Guid activeApplication = SystemInstances.Engine.Projects.PrimaryProject.ActiveApplication;
-                Guid guidLoaderUtility = GUID_TaskConfigUtilities;
                 Guid taskCfgGuid = GetTaskConfig();
-                if (guidLoaderUtility != Guid.Empty && taskCfgGuid != Guid.Empty)
+                if (GUID_TaskConfigUtilities != Guid.Empty && taskCfgGuid != Guid.Empty)
                 {
                     IMetaObject taskCfgMetaObj = SystemInstances.ObjectMgr.GetObjectToRead(nProjHandle, taskCfgGuid);
-                    ITaskConfigUtilities3 taskConfig = ComponentManager.Singleton.CreateInstance<ITaskConfigUtilities3>(guidLoaderUtility);
+                    ITaskConfigUtilities3 taskConfig = ComponentManager.Singleton.CreateInstance<ITaskConfigUtilities3>(GUID_TaskConfigUtilities);
                     if (taskConfig != null && taskCfgMetaObj != null)
                     {
                         taskConfig.Initialize2(nProjHandle, activeApplication);
@@ -1295,9 +1286,6 @@ namespace AlmeTra.DeviceInterface.Public
                 IDevInfoSlaveFileParserFactory factory = DepInject.AppHandle.DevInfoSlaveFile;
                 IDevInfoSlaveFileParser iParser = factory.CreateDeviceTreeParser();
                 string localbustype = "";
-                string type = "";
-                string sID = "";
-                string sVersion = "";
                 string sRet = iParser.GetDevSupportLocalBusDeviceInfo(curObj.DeviceInfo.Name);
                 if (!string.IsNullOrEmpty(sRet))
                 {
@@ -1305,9 +1293,6 @@ namespace AlmeTra.DeviceInterface.Public
                     if (split.Length == 4)
                     {
                         localbustype = split[0];
-                        type = split[1];
-                        sID = split[2];
-                        sVersion = split[3];
 
                         // When the text is not numeric, TryParse sets iRet to 0, which is
                         // LocalNone, so the default value is still returned.
@@ -1317,9 +1302,6 @@ namespace AlmeTra.DeviceInterface.Public
                     else if (split.Length == 1)
                     {
                         localbustype = split[0];
-                        type = "";
-                        sID = "";
-                        sVersion = "";
                         int.TryParse(localbustype, out iRet);
                         return iRet;
                   }
@@ -1777,7 +1759,6 @@ namespace AlmeTra.DeviceInterface.Public
                 mode = persistmode;
                 return addr;
             }
-            int nProjHandle = SystemInstances.Engine.Projects.PrimaryProject.Handle;
             IMetaObjectStub plc_cfgMos = GetDeviceMetaObj();
             if (plc_cfgMos != null)
             {                
@@ -1898,8 +1879,7 @@ namespace AlmeTra.DeviceInterface.Public
                 string mode;
                 string sstartAddr;
                 string sendAddr;
-                IMetaObject curObjDevPlc = null;
-                curObjDevPlc = SystemInstances.ObjectMgr.GetObjectToRead(SystemInstances.Engine.Projects.PrimaryProject.Handle, plcDevGuid);
+                IMetaObject curObjDevPlc = SystemInstances.ObjectMgr.GetObjectToRead(SystemInstances.Engine.Projects.PrimaryProject.Handle, plcDevGuid);
                 IDeviceObject objDevPlc = curObjDevPlc.Object as IDeviceObject;
 
                 // The connector index is -1 when the device has no persistent settings connector.
