@@ -55,7 +55,7 @@ namespace AlmeTra.DeviceInterface.Public
         /// <summary>
         /// Cache behind IDtoName. It is filled on first use and never cleared afterwards.
         /// </summary>
-        private static Dictionary<string, object> IDtoNameTemp = new Dictionary<string, object>();
+        private static Dictionary<string, object> IDtoNameCache = new Dictionary<string, object>();
 
         private static Dictionary<string, object> IDtoName
         {
@@ -64,36 +64,36 @@ namespace AlmeTra.DeviceInterface.Public
                 // The table is filled only while it is empty, so the enum scan runs once.
                 // PLCs that share an ID (MC508 and MX308-CE, MC516 and MX316-CE) map to the first
                 // member declared.
-                if (IDtoNameTemp.Count <= 0)
+                if (IDtoNameCache.Count <= 0)
                 {
                     // Every member of all five enums is added, including members without
                     // DeviceInfo; their member name becomes the key.
                     foreach (Enum item in Enum.GetValues(typeof(SelbeNorPlcDevice)))
                     {
                         string id = GetDeviceID(item);
-                        if (!IDtoNameTemp.ContainsKey(id))
+                        if (!IDtoNameCache.ContainsKey(id))
                         {
-                            IDtoNameTemp.Add(id, item);
+                            IDtoNameCache.Add(id, item);
                         }
                     }
                     foreach (Enum item in Enum.GetValues(typeof(RXECDevice)))
                     {
-                        IDtoNameTemp.Add(GetDeviceID(item), item);
+                        IDtoNameCache.Add(GetDeviceID(item), item);
                     }
                     foreach (Enum item in Enum.GetValues(typeof(ServoDevice)))
                     {
-                        IDtoNameTemp.Add(GetDeviceID(item), item);
+                        IDtoNameCache.Add(GetDeviceID(item), item);
                     }
                     foreach (Enum item in Enum.GetValues(typeof(StepperDevice)))
                     {
-                        IDtoNameTemp.Add(GetDeviceID(item), item);
+                        IDtoNameCache.Add(GetDeviceID(item), item);
                     }
                     foreach (Enum item in Enum.GetValues(typeof(ModuleDevice)))
                     {
-                        IDtoNameTemp.Add(GetDeviceID(item), item);
+                        IDtoNameCache.Add(GetDeviceID(item), item);
                     }
                 }
-                return IDtoNameTemp;
+                return IDtoNameCache;
             }
         }
         public static string GetDeviceID(System.Enum enumValue)
