@@ -23,7 +23,7 @@ namespace AlmeTra.DeviceInterface
     public interface IDevInfoSlaveFileParser: IDevInfoSlaveFileParserBase
     {
         /// <summary>
-        /// 根据设备型号 从设备信息XML中读取设备的样式图片/AlmeTra/DeviceInterface/IDevInfoSlaveFileParser.cs
+        /// 根据设备型号 从设备信息XML中读取设备的样式图片
         /// </summary>
         /// <param name="deviceName"></param>
         /// <param name="guid">设备guid</param>
@@ -51,7 +51,7 @@ namespace AlmeTra.DeviceInterface
         string GetDevType(string sDevModel);
 
         /// <summary>
-        /// 根据从站型号集 和 主站版本 从设备信息XML中计算出轴个数,/AlmeTra/DeviceInterface/IDevInfoSlaveFileParser.cs
+        /// 根据从站型号集 和 主站版本 从设备信息XML中计算出轴个数
         /// </summary>
         /// <param name="addSlaveInfos"></param>
         /// <param name="identification"></param>
@@ -188,7 +188,7 @@ namespace AlmeTra.DeviceInterface
         /// <returns></returns>
         bool GetDevSupportContextMenuEnable(string sDevModel);
 		
-		// <summary>
+		/// <summary>
         /// 读取主站设备版本信息
         /// </summary>
         /// <param name="sDeviceName"></param>
@@ -212,7 +212,7 @@ namespace AlmeTra.DeviceInterface
         IAddAxisSlaveInfo[] GetAddAxisSlaveInfo();
 
         /// <summary>
-        /// 获取默认设备名称/AlmeTra/DeviceInterface/IDevInfoSlaveFileParser.cs
+        /// 获取默认设备名称
         /// </summary>
         /// <returns></returns>
         string GetDeviceName();
@@ -405,7 +405,7 @@ namespace AlmeTra.DeviceInterface
         bool GetDevSupportContextMenuEnable();
 
         /// <summary>
-        /// 根据设备型号获取设备组态菜单的接口*设备名称/AlmeTra/DeviceInterface/IDevInfoSlaveFileParser.cs
+        /// 根据设备型号获取设备组态菜单的接口*设备名称
         /// </summary>
         /// <param name="devicename"></param>
         /// <returns></returns>

@@ -20,7 +20,7 @@ namespace AlmeTra.DeviceInterface
         IDevInfoIdentification GetSlaveGenericAxisIdentification(string sEtherCATMasterVersion);
 
         /// <summary>
-        /// 根据设备型号 从设备信息XML中读取设备的样式图片RXEC-S5-P-32-40-N/AlmeTra/DeviceInterface/IDevInfoSlaveFileParserBase.cs
+        /// 根据设备型号 从设备信息XML中读取设备的样式图片RXEC-S5-P-32-40-N
         /// </summary>
         /// <param name="deviceName"></param>
         /// <returns></returns>

@@ -9,7 +9,7 @@ namespace AlmeTra.DeviceInterface.Interface
     /// </summary>
     public interface ICheckLocalBusVariable
     {
-        // <summary>
+        /// <summary>
         /// 获取从站是否为空
         /// </summary>
         List<Guid> CheckModuleHasNull();
